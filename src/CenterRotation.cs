@@ -70,10 +70,10 @@ public class CenterRotation : MonoBehaviour
                 transform.RotateAround(center, Vector3.up, rotationSpeed * Time.deltaTime);
                 break;
             case "right":
-                transform.RotateAround(center, Vector3.up, rotationSpeed * Time.deltaTime);
+                transform.RotateAround(center, Vector3.right, rotationSpeed * Time.deltaTime);
                 break;
             case "down":
-                transform.RotateAround(center, Vector3.up, rotationSpeed * Time.deltaTime);
+                transform.RotateAround(center, Vector3.down, rotationSpeed * Time.deltaTime);
                 break;
             default:
                 transform.RotateAround(center, Vector3.left, rotationSpeed * Time.deltaTime);

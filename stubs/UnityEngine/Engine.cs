@@ -45,8 +45,8 @@ namespace UnityEngine
 
         static void Call(string method, HashSet<MonoBehaviour> once)
         {
-            List<MonoBehaviour> behaviours = objects.Where(o => o.activeInHierarchy)
-                .SelectMany(o => o.components.OfType<MonoBehaviour>()).ToList();
+            // A snapshot: scripts may add, destroy, show or hide objects during the pass.
+            List<MonoBehaviour> behaviours = objects.SelectMany(o => o.components.OfType<MonoBehaviour>()).ToList();
             foreach (MonoBehaviour behaviour in behaviours)
             {
                 if (!objects.Contains(behaviour.gameObject) || !behaviour.gameObject.activeInHierarchy || (once != null && !once.Add(behaviour)))
